@@ -313,9 +313,9 @@ namespace RED615Tool
             if (cboFaultRecs.SelectedItem != null)
             {
                 CurrFr = (FaultRecord)cboFaultRecs.SelectedItem;
-                // The single-phase boxes are read first, while PhaseSelected still holds the
-                // chosen phase. Each suffixed box below overwrites it, leaving it at 2 when this
-                // block ends.
+                // The suffixed boxes below leave PhaseSelected at 2, so the single-phase boxes
+                // take the phase again from the radio buttons.
+                PhaseSelected = GetSelectedPhase();
                 txtMaxBiasCurr.Text = CurrFr.GetCurrValue("MaxBiasCurr", PhaseSelected).ToString();
                 GetFaultRecCurrent(txtMinBiasCurr);
                 GetFaultRecCurrent(txtMaxBiasCurr);
@@ -929,9 +929,8 @@ namespace RED615Tool
             s = s + cboFaultRecs.Text + " / " + resourceManager.GetString("time") + ": " + txtFaultTime.Text;
             
             Chart.AddPrintString(s);
-            // & binds tighter than ||. The fault line prints when min bias or max diff is not "0",
-            // or when max bias and start duration are both not "0".
-            if (txtMinBiasCurr.Text != "0" || txtMaxDiffCurr.Text != "0" || txtMaxBiasCurr.Text != "0" & txtStartDuration.Text != "0")
+            // The fault line prints when any of the four values is not "0".
+            if (txtMinBiasCurr.Text != "0" || txtMaxDiffCurr.Text != "0" || txtMaxBiasCurr.Text != "0" || txtStartDuration.Text != "0")
             {
                  s = "";
                 s = s + resourceManager.GetString("lblMinBiasCurr") + ": " + txtMinBiasCurr.Text 
@@ -1381,7 +1380,8 @@ namespace RED615Tool
             {
                 rb = rbPhaseC;
             }
-            return (int)(rb.Tag);
+            // Convert, not unboxing: the first open runs before MainForm_Load makes the tags ints.
+            return Convert.ToInt32(rb.Tag);
         }
 
         private void changeUnitLabelNames(string IedType)
