@@ -11,7 +11,7 @@ namespace RED615Tool
     /// </summary>
     public class GettingStartedDialog : System.Windows.Forms.Form
     {
-        private TextBox txtSteps;
+        private Label lblSteps;
 
         /// <summary>
         /// Constructor. The window is placed at the top right of the working area whose size is
@@ -20,11 +20,10 @@ namespace RED615Tool
         public GettingStartedDialog(string savedFilesFolder, Point workingAreaSize)
         {
             ResourceManager resourceManager = new ResourceManager("RED615Tool.Dyn_Red615ToolHelp", Assembly.GetExecutingAssembly());
-            this.txtSteps = new System.Windows.Forms.TextBox();
-            this.txtSteps.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtSteps.Multiline = true;
-            this.txtSteps.ReadOnly = true;
-            this.txtSteps.Text = "1. Open a file (File > Open). The saved files are in:" + Environment.NewLine
+            this.lblSteps = new System.Windows.Forms.Label();
+            this.lblSteps.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblSteps.Padding = new System.Windows.Forms.Padding(6);
+            this.lblSteps.Text = "1. Open a file (File > Open). The saved files are in:" + Environment.NewLine
                 + "   " + savedFilesFolder + Environment.NewLine
                 + "2. Choose a setting group. Its user defined and original values fill the boxes." + Environment.NewLine
                 + "3. Edit the user defined values by typing them, or by dragging the end of section 1," + Environment.NewLine
@@ -34,7 +33,7 @@ namespace RED615Tool
                 + "6. Save the result with File > Save as." + Environment.NewLine
                 + "7. Print the chart with File > Print.";
             this.ClientSize = new System.Drawing.Size(520, 170);
-            this.Controls.Add(this.txtSteps);
+            this.Controls.Add(this.lblSteps);
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Location = new Point(Math.Max(0, workingAreaSize.X - Width), 0);
             this.Text = resourceManager.GetString("gettingStarted");
