@@ -35,7 +35,7 @@ namespace RED615Tool
             this.ClientSize = new System.Drawing.Size(520, 170);
             this.Controls.Add(this.lblSteps);
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Location = new Point(Math.Max(0, workingAreaSize.X - Width), 0);
+            this.Location = new Point(workingAreaSize.X - Width, 0);
             this.Text = resourceManager.GetString("gettingStarted");
         }
     }

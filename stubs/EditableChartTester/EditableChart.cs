@@ -20,7 +20,6 @@ namespace EditableChartTester
         [Flags]
         public enum PointOptions
         {
-            None = 0,
             /// <summary>When dragged, the next point follows so the section after keeps its slope.</summary>
             Slope = 1,
             /// <summary>The point's Y is not dragged; only X may change.</summary>
@@ -291,7 +290,7 @@ namespace EditableChartTester
 
         public void SetFaultPointVisibility(int id, bool visible)
         {
-            if (faults.ContainsKey(id)) faults[id].Visible = visible;
+            faults[id].Visible = visible;
             Invalidate();
         }
 
@@ -565,7 +564,6 @@ namespace EditableChartTester
             e.HasMorePages = false;
         }
 
-
         /// <summary>
         /// DragPrecision as a number of decimals.
         /// </summary>
@@ -573,8 +571,7 @@ namespace EditableChartTester
         {
             get
             {
-                int d;
-                return int.TryParse(DragPrecision, out d) ? Math.Max(0, Math.Min(7, d)) : 0;
+                return int.Parse(DragPrecision);
             }
         }
 

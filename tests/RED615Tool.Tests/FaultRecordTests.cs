@@ -65,7 +65,8 @@ namespace RED615Tool.Tests
         [Fact]
         public void PrintGivesOnePageWithTitleSettingsAndFaultLine()
         {
-            string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            // The CUPS-PDF printer puts each page in the user's PDF folder.
+            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             Directory.CreateDirectory(pdfs);
             int before = Directory.GetFiles(pdfs, "*.pdf").Length;
             string file = Ui.Version1File("<FaultRecord Name=\"Max bias only\" Time=\"t\" StartDuration=\"0\" MaxBiasCurr1=\"300\"/>");
@@ -78,7 +79,7 @@ namespace RED615Tool.Tests
             {
                 Thread.Sleep(500);
                 string[] files = Directory.GetFiles(pdfs, "*.pdf");
-                if (files.Length > before) text = PdfText(files, before);
+                if (files.Length > before) text = PdfText(files);
             }
             Assert.NotNull(text);
             Assert.Contains("Differential Characteristics - G1", text);
@@ -86,7 +87,7 @@ namespace RED615Tool.Tests
             Assert.Contains("Max bias curr: 300", text);
         }
 
-        private static string PdfText(string[] files, int before)
+        private static string PdfText(string[] files)
         {
             Array.Sort(files, (a, b) => File.GetLastWriteTime(a).CompareTo(File.GetLastWriteTime(b)));
             Thread.Sleep(500);

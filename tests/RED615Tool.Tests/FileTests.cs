@@ -16,7 +16,9 @@ namespace RED615Tool.Tests
             string file = Ui.Version1File("<FaultRecord Name=\"R1\" Time=\"t\" StartDuration=\"5\" MinBiasCurr1=\"100\" MaxBiasCurr1=\"200\" MaxDiffCurr1=\"300\"/>");
             using (MainForm form = Ui.Start())
             {
-                Ui.Call(form, "OpenXmlFile", file);
+                // As File > Open does once its dialog has the name.
+                Ui.Get<OpenFileDialog>(form, "dlgOpenFile").FileName = file;
+                Ui.Call(form, "dlgOpenFile_FileOk", null, new System.ComponentModel.CancelEventArgs());
                 Assert.True(Ui.Get<Panel>(form, "pnlFaultsVer1").Visible);
                 Assert.False(Ui.Get<Panel>(form, "pnlFaultsVer2").Visible);
                 Assert.Equal("% Ir", Ui.Text(form, "lblOHOVPercent"));
