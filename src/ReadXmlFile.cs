@@ -89,9 +89,10 @@ namespace RED615Tool
                 fr.StartDuration = ToFloat(e.GetAttribute("StartDuration"));
                 foreach (XmlAttribute a in e.Attributes)
                 {
-                    if (GetPhase(a.Name) >= 0)
+                    int phase = GetPhase(a.Name);
+                    if (phase >= 0)
                     {
-                        fr.SetCurrValue(a.Name.Substring(0, a.Name.Length - 1), GetPhase(a.Name), ToFloat(a.Value));
+                        fr.SetCurrValue(a.Name.Substring(0, a.Name.Length - 1), phase, ToFloat(a.Value));
                     }
                 }
                 list.Add(fr);
@@ -144,9 +145,10 @@ namespace RED615Tool
                 e.SetAttribute("StartDuration", ToText(fr.StartDuration));
                 foreach (XmlAttribute a in e.Attributes)
                 {
-                    if (GetPhase(a.Name) >= 0)
+                    int phase = GetPhase(a.Name);
+                    if (phase >= 0)
                     {
-                        a.Value = ToText(fr.GetCurrValue(a.Name.Substring(0, a.Name.Length - 1), GetPhase(a.Name)));
+                        a.Value = ToText(fr.GetCurrValue(a.Name.Substring(0, a.Name.Length - 1), phase));
                     }
                 }
             }
