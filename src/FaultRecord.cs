@@ -47,6 +47,17 @@ namespace RED615Tool
         }
 
         /// <summary>
+        /// Every current the record holds, by its attribute name: "MaxBiasCurr2" and its value.
+        /// </summary>
+        public IEnumerable<KeyValuePair<string, float>> Currents
+        {
+            get
+            {
+                return m_Currents;
+            }
+        }
+
+        /// <summary>
         /// The name, shown in the combo box.
         /// </summary>
         public override string ToString()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Xml;
 
@@ -132,7 +133,8 @@ namespace RED615Tool
 
         /// <summary>
         /// Writes the records into the file's records, in the order they were read: time, start
-        /// duration and the currents each one holds. Then saves the file.
+        /// duration and every current each one holds, also one typed where the file had none.
+        /// Then saves the file.
         /// </summary>
         public void SaveFaultRecords(ArrayList faultRecs)
         {
@@ -143,13 +145,9 @@ namespace RED615Tool
                 FaultRecord fr = (FaultRecord)faultRecs[i];
                 e.SetAttribute("Time", fr.FaultTime);
                 e.SetAttribute("StartDuration", ToText(fr.StartDuration));
-                foreach (XmlAttribute a in e.Attributes)
+                foreach (KeyValuePair<string, float> c in fr.Currents)
                 {
-                    int phase = GetPhase(a.Name);
-                    if (phase >= 0)
-                    {
-                        a.Value = ToText(fr.GetCurrValue(a.Name.Substring(0, a.Name.Length - 1), phase));
-                    }
+                    e.SetAttribute(c.Key, ToText(c.Value));
                 }
             }
             m_Doc.Save(m_FileName);

@@ -64,11 +64,7 @@ namespace RED615Tool.Tests
                 ComboBox records = Ui.Get<ComboBox>(form, "cboFaultRecs");
                 records.SelectedIndex = 1;
                 Ui.Type(form, "txtBiasCurr1", "650", "SetFaultRecValues");
-                // As SaveFileAs does once the file dialog gives the name.
-                Ui.Call(form, "CheckFileExistence", target);
-                ReadXmlFile writer = new ReadXmlFile(target);
-                writer.SaveSettingGroups(Ui.Get<Limits>(form, "Lim"), new ArrayList(Ui.Get<ComboBox>(form, "cboSettingGroups").Items));
-                writer.SaveFaultRecords(new ArrayList(records.Items));
+                SaveAs(form, target);
             }
             using (MainForm form = Ui.Start(target))
             {
@@ -79,6 +75,37 @@ namespace RED615Tool.Tests
                 Assert.Equal("650", Ui.Text(form, "txtBiasCurr1"));
                 Assert.Equal("Fault record 1", Ui.Get<ComboBox>(form, "cboFaultRecs").Items[0].ToString());
             }
+        }
+
+        [Fact]
+        public void ACurrentTypedWhereTheRecordHadNoneIsSaved()
+        {
+            string file = Ui.Version1File("<FaultRecord Name=\"R1\" Time=\"t\" StartDuration=\"5\"/>"
+                + "<FaultRecord Name=\"User edit\" Time=\"\" StartDuration=\"0\" MinBiasCurr1=\"100\"/>");
+            string target = file + ".saved.xml";
+            using (MainForm form = Ui.Start(file))
+            {
+                Ui.Get<ComboBox>(form, "cboFaultRecs").SelectedIndex = 1;
+                Ui.Type(form, "txtMaxDiffCurr", "800", "SetFaultRecValues");
+                SaveAs(form, target);
+            }
+            using (MainForm form = Ui.Start(target))
+            {
+                Ui.Get<ComboBox>(form, "cboFaultRecs").SelectedIndex = 1;
+                Assert.Equal("100", Ui.Text(form, "txtMinBiasCurr"));
+                Assert.Equal("800", Ui.Text(form, "txtMaxDiffCurr"));
+            }
+        }
+
+        /// <summary>
+        /// As SaveFileAs does once the file dialog gives the name.
+        /// </summary>
+        private static void SaveAs(MainForm form, string target)
+        {
+            Ui.Call(form, "CheckFileExistence", target);
+            ReadXmlFile writer = new ReadXmlFile(target);
+            writer.SaveSettingGroups(Ui.Get<Limits>(form, "Lim"), new ArrayList(Ui.Get<ComboBox>(form, "cboSettingGroups").Items));
+            writer.SaveFaultRecords(new ArrayList(Ui.Get<ComboBox>(form, "cboFaultRecs").Items));
         }
     }
 }
