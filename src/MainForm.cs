@@ -30,10 +30,6 @@ namespace RED615Tool
         private string applicationFolder;
         private string savedFilesFolder;
         private string currentFileName;
-        /// <summary>
-        /// Loop counter shared by DrawChart's loops.
-        /// </summary>
-        private int i;
         private Line SlopePoint = new Line();
         private Line MaxPoint = new Line();
         private Line SlopePointOrig = new Line();
@@ -52,8 +48,6 @@ namespace RED615Tool
         /// </summary>
         private bool ChartDrawn;
         private ResourceManager resourceManager;
-        private float Xdiff;
-        private float Ydiff;
 
         private SettingGroup CurrSg;
         private SettingGroup OrigSg;
@@ -508,7 +502,7 @@ namespace RED615Tool
             if (ChartDrawn)
             {
                 Chart.ModifyData(LineID, SP[0].Current.X, SP[0].Current.Y, 0);
-                for (i = 1; i < Chart.GetDataCount(LineID); i++)
+                for (int i = 1; i < Chart.GetDataCount(LineID); i++)
                 {
                     Chart.ModifyData(LineID, SP[i].Current.X, SP[i].Current.Y, i);
                     // The chart may place X elsewhere than asked. The stored point follows it so
@@ -518,7 +512,7 @@ namespace RED615Tool
                         SP[i].Current.X = Chart.GetData(LineID, i).X;
                     }
                 }
-                for (i = 0; i < 2; i++)
+                for (int i = 0; i < 2; i++)
                 {
                     // Two points at X = 0 and X = XMAX, both at HighOpValue. With XMAX 6000 they
                     // are (0, H) and (6000, H).
@@ -548,7 +542,7 @@ namespace RED615Tool
                 }
 
                 Chart.AppendData(LineID, SP[0].Current.X, SP[0].Current.Y, SlopePointOptions);
-                for (i = 1; i < POINTS; i++)
+                for (int i = 1; i < POINTS; i++)
                 {
                     Chart.AppendData(LineID, SP[i].Current.X, SP[i].Current.Y, SlopePointOptions);
                 }
@@ -567,7 +561,7 @@ namespace RED615Tool
                     MLineID = MaxLineID;
                     SlopePointOptions = EditableChart.PointOptions.Vertical | EditableChart.PointOptions.YedgeOnly;
                 }
-                for (i = 0; i < 2; i++)
+                for (int i = 0; i < 2; i++)
                 {
                     Chart.AppendData(MLineID, i * Chart.XMAX, sg.HighOpValue, SlopePointOptions);
                 }
@@ -600,10 +594,10 @@ namespace RED615Tool
         /// <param name="e">The event arguments containing information about the changed point</param>
         private void EditableChart_ChartChangedEvent(object sender, EditableChartTester.ChartChangedEventArgs e)
         {
-            // Offsets from the last drag. Both restart at zero, so a drag that moves nothing
-            // shifts no other point.
-            Xdiff = 0;
-            Ydiff = 0;
+            // Offsets of this drag. Both start at zero, so a drag that moves nothing shifts no
+            // other point.
+            float Xdiff = 0;
+            float Ydiff = 0;
             // A drag on the edited slope line moves every point right of the dragged one by the
             // same vertical offset, which keeps the slopes of the later sections. Any other line
             // is treated as the horizontal high-set line.
