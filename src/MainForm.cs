@@ -522,7 +522,7 @@ namespace RED615Tool
             }
             else
             {
-                EditableChart.PointOptions SlopePointOptions;
+                EditableChart.PointOptions pointOptions;
 
                 if (Original)
                 {
@@ -531,20 +531,20 @@ namespace RED615Tool
                     OrigSlopeLineID = Chart.AddLine(0, Chart.YMAX, Color.LightBlue);
                     Chart.EnableLine(OrigSlopeLineID, false);
                     LineID = OrigSlopeLineID;
-                    SlopePointOptions = EditableChart.PointOptions.Slope | EditableChart.PointOptions.Disable;
+                    pointOptions = EditableChart.PointOptions.Slope | EditableChart.PointOptions.Disable;
                 }
                 else
                 {
                     SlopeLineID = Chart.AddLine(0, Chart.YMAX, Color.Blue);
                     Chart.EnableLine(SlopeLineID, true);
                     LineID = SlopeLineID;
-                    SlopePointOptions = EditableChart.PointOptions.Slope | EditableChart.PointOptions.Disable;
+                    pointOptions = EditableChart.PointOptions.Slope | EditableChart.PointOptions.Disable;
                 }
 
-                Chart.AppendData(LineID, SP[0].Current.X, SP[0].Current.Y, SlopePointOptions);
+                Chart.AppendData(LineID, SP[0].Current.X, SP[0].Current.Y, pointOptions);
                 for (int i = 1; i < POINTS; i++)
                 {
-                    Chart.AppendData(LineID, SP[i].Current.X, SP[i].Current.Y, SlopePointOptions);
+                    Chart.AppendData(LineID, SP[i].Current.X, SP[i].Current.Y, pointOptions);
                 }
 
                 if (Original)
@@ -552,18 +552,18 @@ namespace RED615Tool
                     OrigMaxLineID = Chart.AddLine(0, Chart.YMAX, Color.LightPink);
                     Chart.EnableLine(OrigMaxLineID, false);
                     MLineID = OrigMaxLineID;
-                    SlopePointOptions = EditableChart.PointOptions.Vertical | EditableChart.PointOptions.YedgeOnly;
+                    pointOptions = EditableChart.PointOptions.Vertical | EditableChart.PointOptions.YedgeOnly;
                 }
                 else
                 {
                     MaxLineID = Chart.AddLine(0, Chart.YMAX, Color.Red);
                     Chart.EnableLine(MaxLineID, true);
                     MLineID = MaxLineID;
-                    SlopePointOptions = EditableChart.PointOptions.Vertical | EditableChart.PointOptions.YedgeOnly;
+                    pointOptions = EditableChart.PointOptions.Vertical | EditableChart.PointOptions.YedgeOnly;
                 }
                 for (int i = 0; i < 2; i++)
                 {
-                    Chart.AppendData(MLineID, i * Chart.XMAX, sg.HighOpValue, SlopePointOptions);
+                    Chart.AppendData(MLineID, i * Chart.XMAX, sg.HighOpValue, pointOptions);
                 }
             }
 
@@ -651,19 +651,18 @@ namespace RED615Tool
                 }
                 for (int j = 1; j < Chart.GetDataCount(SlopeLineID); j++)
                 {
-                    float tempDriffer = 0;
                     // Each point is written back and then read again, because the chart may hold a
                     // point elsewhere than asked. The stored Y then follows the chart.
                     Chart.ModifyData(SlopeLineID, SlopePoint[j].Current.X, SlopePoint[j].Current.Y, j);
-                    tempDriffer = SlopePoint[j].Current.Y - Chart.GetData(SlopeLineID, j).Y;
-                    if (tempDriffer != 0)
+                    float heldBack = SlopePoint[j].Current.Y - Chart.GetData(SlopeLineID, j).Y;
+                    if (heldBack != 0)
                     {
                         SlopePoint[j].Current.Y = Chart.GetData(SlopeLineID, j).Y;
                         // When point 2 is held back, point 3 moves by the same amount, so the rise
                         // of section 3 stays as it was.
                         if (j == 2)
                         {
-                            SlopePoint[3].Current.Y = SlopePoint[3].Current.Y - tempDriffer;
+                            SlopePoint[3].Current.Y = SlopePoint[3].Current.Y - heldBack;
                         }
                     }
                 }
@@ -810,12 +809,11 @@ namespace RED615Tool
         private Line GetLineCoords(int LineID)
         {
             Line L = new Line();
-            PointF grapPoint;
             for (int idx = 0; idx < Chart.GetDataCount(LineID); idx++)
             {
-                grapPoint = Chart.GetData(LineID, idx);
-                L[idx].Current.X = grapPoint.X;
-                L[idx].Current.Y = grapPoint.Y;
+                PointF point = Chart.GetData(LineID, idx);
+                L[idx].Current.X = point.X;
+                L[idx].Current.Y = point.Y;
             }
             return L;
         }
@@ -1092,8 +1090,8 @@ namespace RED615Tool
                 // groups therefore never change the originals they are drawn against.
                 sgArray = reader.GetSettingGroup();
                 sgArrayOrig = reader.GetSettingGroup();
-                cboSettingGroups.DataSource = sgArrayOrig;
-                cboSettingGroupsOrig.DataSource = sgArray;
+                cboSettingGroups.DataSource = sgArray;
+                cboSettingGroupsOrig.DataSource = sgArrayOrig;
                 cboFaultRecs.DataSource = reader.GetFaultRecs();
                 cboFaultRecs.Enabled = cboFaultRecs.Items.Count > 0;
                 CurrSg = (SettingGroup)cboSettingGroups.SelectedItem;
@@ -1193,7 +1191,7 @@ namespace RED615Tool
                 // The target file is first produced from the open file by copyXmlFile. The limits
                 // loaded from the open file, the groups and the fault records are then written to
                 // it.
-                CheckFileExistence(saveFileDialog.FileName);
+                CopyCurrentFile(saveFileDialog.FileName);
                 ReadXmlFile writer = new ReadXmlFile(saveFileDialog.FileName);
                 writer.SaveSettingGroups(Lim, sgArray);
                 writer.SaveFaultRecords(faultRecsArray);
@@ -1203,10 +1201,10 @@ namespace RED615Tool
             saveFileDialog = null;
         }
 
-        private void CheckFileExistence(string fileName)
+        private void CopyCurrentFile(string fileName)
         {
-            ReadXmlFile aFile = new ReadXmlFile(currentFileName);
-            aFile.copyXmlFile(fileName);
+            ReadXmlFile currentFile = new ReadXmlFile(currentFileName);
+            currentFile.copyXmlFile(fileName);
         }
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -1216,7 +1214,7 @@ namespace RED615Tool
 
         #endregion
         #region Menu items
-        private void MnuPrint_Click(object sender, EventArgs e)
+        private void printToolStripButton_Click(object sender, EventArgs e)
         {
             PrintChart();
         }
@@ -2629,7 +2627,7 @@ namespace RED615Tool
             this.printToolStripButton.Name = "printToolStripButton";
             this.printToolStripButton.Size = new System.Drawing.Size(49, 22);
             this.printToolStripButton.Text = "Print";
-            this.printToolStripButton.Click += new System.EventHandler(this.MnuPrint_Click);
+            this.printToolStripButton.Click += new System.EventHandler(this.printToolStripButton_Click);
             // 
             // gettingStartedToolStripButton
             // 

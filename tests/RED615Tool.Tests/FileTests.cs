@@ -102,7 +102,7 @@ namespace RED615Tool.Tests
         /// </summary>
         private static void SaveAs(MainForm form, string target)
         {
-            Ui.Call(form, "CheckFileExistence", target);
+            Ui.Call(form, "CopyCurrentFile", target);
             ReadXmlFile writer = new ReadXmlFile(target);
             writer.SaveSettingGroups(Ui.Get<Limits>(form, "Lim"), new ArrayList(Ui.Get<ComboBox>(form, "cboSettingGroups").Items));
             writer.SaveFaultRecords(new ArrayList(Ui.Get<ComboBox>(form, "cboFaultRecs").Items));
