@@ -204,11 +204,11 @@ namespace RED615Tool
             // A separator is added only when the variable does not already end with one.
             if (folder.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                applicationFolder = Environment.GetEnvironmentVariable("PCMDATADIR") + "Differential Characteristics Tool";
+                applicationFolder = folder + "Differential Characteristics Tool";
             }
             else
             {
-                applicationFolder = Environment.GetEnvironmentVariable("PCMDATADIR") + Path.DirectorySeparatorChar + "Differential Characteristics Tool";
+                applicationFolder = folder + Path.DirectorySeparatorChar + "Differential Characteristics Tool";
             }
             savedFilesFolder = applicationFolder + Path.DirectorySeparatorChar + "SavedFiles";
             // Without arguments, the default file in SavedFiles is opened. A second argument sets
@@ -289,10 +289,9 @@ namespace RED615Tool
         /// </summary>
         private void cboFaultRecs_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool isEditable = false;
             // Case-sensitive substring test. Only records whose text contains it can be edited and
             // redrawn.
-            isEditable = cboFaultRecs.Text.Contains("ser edit");
+            bool isEditable = cboFaultRecs.Text.Contains("ser edit");
             btnDrawFault.Enabled = isEditable;
             pnlFaultTexts.Enabled = isEditable;
             pnlFaultBoxes.Enabled = isEditable;
@@ -901,31 +900,27 @@ namespace RED615Tool
             Chart.AddPrintTitleString("Differential Characteristics - " + cboSettingGroups.Text.Trim());
             Chart.AddPrintTitleString("");
             Chart.AddPrintString("");
-            String s = "";
-            s = s + resourceManager.GetString("lblOriginal") + " - "
+            String s = resourceManager.GetString("lblOriginal") + " - "
                     + resourceManager.GetString("endSection") + "1: " + txtEndSect1ValOrig.Text
                     + " / " + resourceManager.GetString("slopeSection") + "2: " + txtSlopeSect2ValOrig.Text
                     + " / " + resourceManager.GetString("endSection") + "2: " + txtEndSect2ValOrig.Text
                     + " / " + resourceManager.GetString("slopeSection") + "3: " + txtSlopeSect3ValOrig.Text;
             Chart.AddPrintString(s);
             
-            s = "";
-            s = s + resourceManager.GetString("lblUserDefined") + " - "
+            s = resourceManager.GetString("lblUserDefined") + " - "
                     + resourceManager.GetString("endSection") + "1: " + txtEndSect1ValEdit.Text
                     + " / " + resourceManager.GetString("slopeSection") + "2: " + txtSlopeSect2ValEdit.Text
                     + " / " + resourceManager.GetString("endSection") + "2: " + txtEndSect2ValEdit.Text
                     + " / " + resourceManager.GetString("slopeSection") + "3: " + txtSlopeSect3ValEdit.Text;
             Chart.AddPrintString(s);
 
-            s = "";
-            s = s + cboFaultRecs.Text + " / " + resourceManager.GetString("time") + ": " + txtFaultTime.Text;
+            s = cboFaultRecs.Text + " / " + resourceManager.GetString("time") + ": " + txtFaultTime.Text;
             
             Chart.AddPrintString(s);
             // The fault line prints when any of the four values is not "0".
             if (txtMinBiasCurr.Text != "0" || txtMaxDiffCurr.Text != "0" || txtMaxBiasCurr.Text != "0" || txtStartDuration.Text != "0")
             {
-                 s = "";
-                s = s + resourceManager.GetString("lblMinBiasCurr") + ": " + txtMinBiasCurr.Text 
+                s = resourceManager.GetString("lblMinBiasCurr") + ": " + txtMinBiasCurr.Text 
                         + " / " + resourceManager.GetString("lblMaxBiasCurr") + ": " + txtMaxBiasCurr.Text
                         + " / " + resourceManager.GetString("lblMaxDiffCurr") + ": " + txtMaxDiffCurr.Text
                         + " / " + resourceManager.GetString("lblStartDuration") + ": " + txtStartDuration.Text;
@@ -933,8 +928,7 @@ namespace RED615Tool
             }
 
 
-            s = "";
-            s = s + resourceManager.GetString("printed") + " " + System.DateTime.Now;
+            s = resourceManager.GetString("printed") + " " + System.DateTime.Now;
             Chart.AddPrintString(s);
             Chart.PrintChart();
             Chart.ClearPrintStrings();
@@ -974,8 +968,7 @@ namespace RED615Tool
         /// </summary>
         private void CopySettingGroup(object sender, EventArgs e)
         {
-            SaveDialog saveDialog = null;
-            saveDialog = new SaveDialog("Copy of " + CurrSg.Name, this.PointToScreen(new Point((Width / 2), toolBar.Height)));
+            SaveDialog saveDialog = new SaveDialog("Copy of " + CurrSg.Name, this.PointToScreen(new Point((Width / 2), toolBar.Height)));
             saveDialog.ShowDialog(this);
             if (saveDialog.Canceled || saveDialog.FileName == null || saveDialog.FileName.Trim().Equals("")) return;
 
@@ -1394,8 +1387,8 @@ namespace RED615Tool
                 newCurrentUnit = "In";
             }
 
-            Chart.LabelXAxis = Chart.LabelXAxis.ToString().Replace(oldCurrentUnit, newCurrentUnit);
-            Chart.LabelYAxis = Chart.LabelYAxis.ToString().Replace(oldCurrentUnit, newCurrentUnit);
+            Chart.LabelXAxis = Chart.LabelXAxis.Replace(oldCurrentUnit, newCurrentUnit);
+            Chart.LabelYAxis = Chart.LabelYAxis.Replace(oldCurrentUnit, newCurrentUnit);
 
             lblBiasCurrPercent.Text = lblBiasCurrPercent.Text.Replace(oldCurrentUnit, newCurrentUnit);
             lblDiffCurrPercent.Text = lblDiffCurrPercent.Text.Replace(oldCurrentUnit, newCurrentUnit);
