@@ -10,7 +10,7 @@ using Xunit;
 namespace RED615Tool.Tests
 {
     /// <summary>
-    /// Jobs 7 and 9: fault records and printing.
+    /// Fault records and printing.
     /// </summary>
     public class FaultRecordTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace RED615Tool.Tests
 {
     /// <summary>
-    /// Jobs 2 and 8: opening files and saving them as new ones.
+    /// Opening files and saving them as new ones.
     /// </summary>
     public class FileTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace RED615Tool.Tests
 {
     /// <summary>
-    /// Jobs 3 to 6 and 13: choosing, typing, dragging, the original curve and copying.
+    /// Setting groups: choosing, typing, dragging, the original curve and copying.
     /// </summary>
     public class SettingGroupTests
     {

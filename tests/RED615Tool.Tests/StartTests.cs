@@ -7,7 +7,7 @@ using Xunit;
 namespace RED615Tool.Tests
 {
     /// <summary>
-    /// Jobs 1, 10, 11 and 12: start, getting started, about and exit.
+    /// Start, getting started, about and exit.
     /// </summary>
     public class StartTests
     {
