@@ -1461,12 +1461,12 @@ namespace RED615Tool
             return s;
         }
         #endregion
-        private void button1_Click(object sender, EventArgs e)
+        private void btnZoom_Click(object sender, EventArgs e)
         {
             Chart.ZoomAt(0, 0, 3000, 3000);
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnResetZoom_Click(object sender, EventArgs e)
         {
             Chart.ResetZoom();
         }
